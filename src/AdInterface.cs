@@ -22,13 +22,13 @@ public class AdInterface
     }
 
     /// <summary>
-    /// Log runs before debugModeEnabled is assigned, so the "init..." line follows the previous
-    /// setting. isEnabled becomes true here and nowhere else.
+    /// The debug flag is stored before the "init..." line, so that line follows the new setting.
+    /// isEnabled becomes true here and nowhere else.
     /// </summary>
     public virtual void init(bool debugMode)
     {
-        Log("init...");
         debugModeEnabled = debugMode;
+        Log("init...");
         isEnabled = true;
     }
 

@@ -129,8 +129,8 @@ public class AdmobAd_ANDROID : AdmobAd
 
     /// <summary>
     /// Throttle: 360 s in game and 180 s elsewhere, unless force is set. For example, 200 s after
-    /// the last refresh an in-game call returns early, while a menu call restarts the interval from
-    /// now.
+    /// the last refresh an in-game call returns early, while a menu call reloads the banner and
+    /// restarts the interval from now.
     /// </summary>
     public override void refreshBanner(bool ingame, bool force = false)
     {
@@ -143,6 +143,11 @@ public class AdmobAd_ANDROID : AdmobAd
             return;
 
         bannerRefreshTimer = Util.GetNow();
+
+        AdMobAndroid.destroyBanner();
+        isBannerCreated = false;
+        if (needShowBanner)
+            showBannerAd();
     }
 
 

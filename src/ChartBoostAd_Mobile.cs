@@ -85,6 +85,11 @@ public class ChartBoostAd_Mobile : ChartBoostAd
 
     }
 
+    public override void deInit()
+    {
+        remHandlers();
+    }
+
     void CheckAds()
     {
         hasInterstitial = Chartboost.hasInterstitial(CBLocation.Default);

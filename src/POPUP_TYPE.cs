@@ -1,0 +1,5 @@
+public enum POPUP_TYPE
+{
+	INFO,
+	CANCEL_CONFIRM,
+}

@@ -1,0 +1,7 @@
+public class PauseMenu : GUIScreen
+{
+	public void destroyPopup()
+	{
+		close();
+	}
+}

@@ -1,0 +1,7 @@
+public class RewardPopup : GUIScreen
+{
+	public void setDesc(string desc)
+	{
+		setLabel("Desc", desc);
+	}
+}

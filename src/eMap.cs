@@ -1,0 +1,7 @@
+public enum eMap
+{
+	CITY,
+	DESERT,
+	MOUNTAIN,
+	ARCTIC,
+}
