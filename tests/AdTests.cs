@@ -28,7 +28,11 @@ public class AdTests
 	public void PremiumUserGetsNoBanner()
 	{
 		GUI2D gui = Scene.Create();
-		PlayerPrefs.SetInt("PremiumUser", 1);
+		GoogleIAB.letPurchasesGoThrough(true);
+		IAPManager.Instance.onPurchaseFINISHED = (item, completed) => { };
+		IAPManager.Instance.init(false);
+		IAPManager.Instance.purchaseItem(Constants.IAP_DOUBLE_COINS);
+		Scene.Frames(1);
 		AdmobAd.Instance.init(false);
 
 		gui.CreateResults();
