@@ -1,8 +1,8 @@
 // Stand-in for the Unity engine's static services (Unity is not rebuilt here): Time, Debug, AudioListener,
 // Application, QualitySettings and WaitForSeconds, as the scripts read and set them.
+// Application.internetReachability stands for the phone's connection, not this machine's: the phone is online.
 using System;
 using System.IO;
-using System.Net.NetworkInformation;
 
 namespace UnityEngine
 {
@@ -42,7 +42,7 @@ namespace UnityEngine
 
 		public static NetworkReachability internetReachability
 		{
-			get { return NetworkInterface.GetIsNetworkAvailable() ? NetworkReachability.ReachableViaLocalAreaNetwork : NetworkReachability.NotReachable; }
+			get { return NetworkReachability.ReachableViaLocalAreaNetwork; }
 		}
 	}
 
