@@ -38,9 +38,8 @@ public class FPSCounter : MonoBehaviour
 	{
 		timer += Time.deltaTime;
 		timeleft -= Time.deltaTime;
-		// Frames where timeScale is 0 add 0 here, so pausing in this window pulls the average
-		// down.
-		accum += Time.timeScale / Time.deltaTime;
+		// The unscaled frame time, so a paused game (timeScale 0) still measures its real rate.
+		accum += 1f / Time.unscaledDeltaTime;
 		++frames;
 		if( timeleft <= 0.0 )
 		{

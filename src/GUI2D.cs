@@ -310,13 +310,16 @@ public class GUI2D : MonoBehaviour {
 	
 	/// <summary>
 	/// loadingGUI stays set during the 0.6 s fade, so HasLoading-style checks and later
-	/// DestroyLoading calls still see it until the wait ends.
+	/// DestroyLoading calls still see it until the wait ends; once one of them has removed it,
+	/// the rest find nothing left to remove.
 	/// </summary>
 	IEnumerator _destroyLoading() {
 		loadingGUI.fadeOutBgr();
 		
 		// This gives fadeOutBgr 0.6 s to play before the object is removed.
 		yield return new WaitForSeconds(0.6f);
+		if(loadingGUI == null)
+			yield break;
 		
 		Destroy(loadingGUI.gameObject);
 		loadingGUI = null;
@@ -1170,8 +1173,8 @@ public class GUI2D : MonoBehaviour {
     }
 
     /// <summary>
-    /// The null check runs when the coroutine starts, so calling DestroySplash with no splash open
-    /// does nothing.
+    /// The null checks run when the coroutine starts and after the fade, so calling DestroySplash
+    /// with no splash open, or again during the fade, does nothing more.
     /// </summary>
     private IEnumerator _destroySplash()
     {
@@ -1182,6 +1185,8 @@ public class GUI2D : MonoBehaviour {
 
         // This waits the same 0.6 s as the loading fade before removing the splash.
         yield return new WaitForSeconds(0.6f);
+        if (splash == null)
+            yield break;
 
         Destroy(splash.gameObject);
         splash = null;

@@ -116,10 +116,13 @@ public class GuiTests
 		Scene.Frames(30);
 		Assert.True(loading != null);
 		Assert.InRange(loading.GetComponent<CanvasGroup>().alpha, 0.01f, 0.99f);
+		gui.DestroyLoading(true);
+		gui.DestroySplash();
 		Scene.Frames(10);
 		Assert.True(loading == null);
 		Assert.Null(gui.loadingGUI);
 		Assert.Equal(0, gui.transform.childCount);
+		Scene.Frames(30);
 
 		gui.CreateLoading();
 		Assert.True(gui.loadingGUI.transform.Find("MapLbl").gameObject.activeSelf);

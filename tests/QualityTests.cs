@@ -9,6 +9,9 @@ public class QualityTests
 		Scene.Create();
 		FPSCounter counter = new GameObject("FPSCounter").AddComponent<FPSCounter>();
 
+		Time.timeScale = 0;
+		Scene.Frames(5, 30);
+		Time.timeScale = 1;
 		Scene.Frames(70, 30);
 
 		Assert.Equal((int)Constants.eGraphicsQuality.Low, QualitySettings.GetQualityLevel());

@@ -28,6 +28,7 @@ namespace UnityEngine
 		public static void RunFrame(float deltaTime)
 		{
 			frameCount++;
+			Time.unscaledDeltaTime = deltaTime;
 			Time.deltaTime = deltaTime * Time.timeScale;
 			Time.time += Time.deltaTime;
 
