@@ -69,14 +69,13 @@ public class AdmobAd_ANDROID : AdmobAd
         // After an interstitial closes, the next one is requested only if none is already loaded.
         if (GUI2D.Instance != null && !canShowFullScreenAd())
 		{
-			GUI2D.Instance.StartCoroutine(requestInerstitial());
+			GUI2D.Instance.StartCoroutine(requestInterstitial());
 		}
     }
 
     public override bool canShowFullScreenAd()
     {
-        bool re = AdMobAndroid.isInterstitialReady();
-        return re;
+        return AdMobAndroid.isInterstitialReady();
     }
 
     /// <summary>
@@ -85,14 +84,13 @@ public class AdmobAd_ANDROID : AdmobAd
     /// </summary>
     public override void showFullScreenAd()
     {
-        bool re = AdMobAndroid.isInterstitialReady();
-        if (re)
+        if (AdMobAndroid.isInterstitialReady())
         {
             AdMobAndroid.displayInterstitial();
         }
         else if (GUI2D.Instance != null)
         {
-            GUI2D.Instance.StartCoroutine(requestInerstitial());
+            GUI2D.Instance.StartCoroutine(requestInterstitial());
         }
     }
 
@@ -100,7 +98,7 @@ public class AdmobAd_ANDROID : AdmobAd
     /// Coroutines need a MonoBehaviour host. If GUI2D.Instance is null, the callers drop the
     /// request.
     /// </summary>
-    IEnumerator requestInerstitial()
+    IEnumerator requestInterstitial()
     {
         AdMobAndroid.requestInterstitial("YOUR_ADMOB_INTERSTITIAL_ID");
         yield return 0;
@@ -134,10 +132,9 @@ public class AdmobAd_ANDROID : AdmobAd
     /// </summary>
     public override void refreshBanner(bool ingame, bool force = false)
     {
-        DateTime now = Util.GetNow();
-        TimeSpan diff = now - bannerRefreshTimer;
+        TimeSpan diff = Util.GetNow() - bannerRefreshTimer;
 
-        float requestInterval = ingame ? 360f : 180f;
+        float requestInterval = ingame ? Constants.ADMOB_BANNER_REFRESH_TIME_INGAME : Constants.ADMOB_BANNER_REFRESH_TIME;
 
         if (!force && diff.TotalSeconds < requestInterval)
             return;
