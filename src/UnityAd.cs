@@ -23,7 +23,7 @@ public class UnityAd : AdInterface
     {
         base.init(debugMode);
 
-        Advertisement.Initialize("YOUR_UNITY_GAME_ID", false); // testmode -> test devices only.
+        Advertisement.Initialize(Constants.UNITY_GAME_ID, false); // testmode -> test devices only.
     }
 
     protected override void Log(string msg)
