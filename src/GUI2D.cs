@@ -815,9 +815,7 @@ public class GUI2D : MonoBehaviour {
 		go.transform.localScale = Vector3.one;
 		go.transform.SetAsFirstSibling();
 		
-		PopupBgrGUI popupGui = go.GetComponent<PopupBgrGUI>();
-		
-		return popupGui;
+		return go.GetComponent<PopupBgrGUI>();
 	}
     #endregion
 
